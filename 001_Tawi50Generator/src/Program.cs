@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using Tawi50Generator.Helper;
 using Tawi50Generator.Models;
+using Data = DataHelper.Data;
 
 namespace Tawi50Generator
 {

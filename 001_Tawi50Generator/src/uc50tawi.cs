@@ -25,6 +25,7 @@ using System.Globalization;
 using log4net;
 
 using Image = iTextSharp.text.Image;
+using Data = DataHelper.Data;
 
 
 namespace Tawi50Generator
@@ -703,7 +704,7 @@ namespace Tawi50Generator
             string fontPathBold = string.Format(@"{0}Font\THSarabun Bold.ttf", currentDir);
 
             // load parameter
-            Image logo = Image.GetInstance(System.Drawing.Image.FromStream(new MemoryStream(Helper.Helper.getUnitImageByID(selectData))), ImageFormat.Png);
+            Image logo = Image.GetInstance(Helper.Helper.getUnitImageByID(selectData));
 
             // Signature
             SignatureModelcs signature = new SignatureModelcs();
@@ -785,7 +786,7 @@ namespace Tawi50Generator
                     pdfFormFields.SetField("name1", nameAndAddress);
 
                     // Entrepreneur_Address
-                    nameAndAddress = getAddress(Data.obj2str(regInfo.build_name), Data.obj2str(regInfo.vill), Data.obj2str(regInfo.floor_no), Data.obj2str(regInfo.room_no), Data.obj2str(regInfo.add_no), Data.obj2str(regInfo.moo_no), Data.obj2str(regInfo.soi), Data.obj2str(regInfo.yaek), Data.obj2str(regInfo.street_name), Data.obj2str(regInfo.tumbon), Data.obj2str(regInfo.amphor), Data.obj2str(regInfo.province), Data.obj2str(regInfo.postal_code));
+                    nameAndAddress = getAddress(Data.obj2str(regInfo.build_name), Data.obj2str(regInfo.village_name), Data.obj2str(regInfo.floor_no), Data.obj2str(regInfo.room_no), Data.obj2str(regInfo.add_no), Data.obj2str(regInfo.moo_no), Data.obj2str(regInfo.soi), Data.obj2str(regInfo.yaek), Data.obj2str(regInfo.street_name), Data.obj2str(regInfo.tumbon), Data.obj2str(regInfo.amphor), Data.obj2str(regInfo.province), Data.obj2str(regInfo.postal_code));
                     // Address parts each end with a space, and the Bangkok branch adds another
                     // before the city name, so double spaces are collapsed here.
                     pdfFormFields.SetField("add1", nameAndAddress.Replace("  ", " "));
@@ -808,25 +809,25 @@ namespace Tawi50Generator
                         // Exactly one form checkbox, chk1 to chk7, is ticked by form type; any
                         // other type ticks none.
                         case "PND1A":
-                            pdfFormFields.SetField("chk1", "Yes", true);
+                            pdfFormFields.SetField("chk1", "Yes");
                             break;
                         case "PND1AS":
-                            pdfFormFields.SetField("chk2", "Yes", true);
+                            pdfFormFields.SetField("chk2", "Yes");
                             break;
                         case "PND2":
-                            pdfFormFields.SetField("chk3", "Yes", true);
+                            pdfFormFields.SetField("chk3", "Yes");
                             break;
                         case "PND3":
-                            pdfFormFields.SetField("chk4", "Yes", true);
+                            pdfFormFields.SetField("chk4", "Yes");
                             break;
                         case "PND2A":
-                            pdfFormFields.SetField("chk5", "Yes", true);
+                            pdfFormFields.SetField("chk5", "Yes");
                             break;
                         case "PND3A":
-                            pdfFormFields.SetField("chk6", "Yes", true);
+                            pdfFormFields.SetField("chk6", "Yes");
                             break;
                         case "PND53":
-                            pdfFormFields.SetField("chk7", "Yes", true);
+                            pdfFormFields.SetField("chk7", "Yes");
                             break;
                     }
                     #region "Income"
@@ -890,19 +891,19 @@ namespace Tawi50Generator
                     if (item.pay_con.Equals("1"))
                     {
                         // pay_con "1" to "4" ticks chk8 to chk11; any other value ticks none.
-                        pdfFormFields.SetField("chk8", "Yes", true);
+                        pdfFormFields.SetField("chk8", "Yes");
                     }
                     else if (item.pay_con.Equals("2"))
                     {
-                        pdfFormFields.SetField("chk9", "Yes", true);
+                        pdfFormFields.SetField("chk9", "Yes");
                     }
                     else if (item.pay_con.Equals("3"))
                     {
-                        pdfFormFields.SetField("chk10", "Yes", true);
+                        pdfFormFields.SetField("chk10", "Yes");
                     }
                     else if (item.pay_con.Equals("4"))
                     {
-                        pdfFormFields.SetField("chk11", "Yes", true);
+                        pdfFormFields.SetField("chk11", "Yes");
                     }
 
                     // th-TH formats with the Thai Buddhist calendar and Thai month names, so 2021
@@ -918,7 +919,7 @@ namespace Tawi50Generator
                     // Signature
                     if (cbbName.SelectedIndex > 0)
                     {
-                        Image signImg = Image.GetInstance(System.Drawing.Image.FromStream(new MemoryStream(signature.SIGNATURE_IMAGE)), ImageFormat.Png);
+                        Image signImg = Image.GetInstance(signature.SIGNATURE_IMAGE);
                         // Coordinates are PDF points from the bottom-left of page 1. The signature
                         // is fitted within 50×12, the logo within 120×40 and the seal within
                         // 40×40; logo and seal share one spot.
@@ -937,7 +938,9 @@ namespace Tawi50Generator
                     else
                     {
                         System.Drawing.Image seal = Tawi50Generator.Properties.Resources.seal;
-                        Image sealImg = Image.GetInstance((System.Drawing.Image)seal, ImageFormat.Png);
+                        MemoryStream sealPng = new MemoryStream();
+                        seal.Save(sealPng, ImageFormat.Png);
+                        Image sealImg = Image.GetInstance(sealPng.ToArray());
                         sealImg.SetAbsolutePosition(515, 61);
                         pdfStamper.GetOverContent(1).AddImage(ResizeImage(sealImg, 40, 40));
                     }
