@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using Newtonsoft.Json;
 using RestSharp;
@@ -39,12 +40,33 @@ namespace Tawi50Generator
             RestClient client = new RestClient(Program.PathWebServiceHome);
             if (useSystemProxies)
             {
-                WebProxy proxy = new WebProxy(host, port);
+                WebProxy proxy = new AlwaysProxy(host, port);
                 if (authRequired)
                     proxy.Credentials = new NetworkCredential(user, password);
                 client.Proxy = proxy;
             }
             return client.Execute(new RestRequest(Method.GET)).IsSuccessful;
+        }
+
+        /// <summary>
+        /// Sends every request through the proxy. WebProxy lets loopback addresses bypass it, so a
+        /// service on this machine would answer even through a proxy that is down.
+        /// </summary>
+        private class AlwaysProxy : WebProxy, IWebProxy
+        {
+            public AlwaysProxy(string host, int port) : base(host, port)
+            {
+            }
+
+            Uri IWebProxy.GetProxy(Uri destination)
+            {
+                return Address;
+            }
+
+            bool IWebProxy.IsBypassed(Uri host)
+            {
+                return false;
+            }
         }
     }
 }
