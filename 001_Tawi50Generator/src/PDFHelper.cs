@@ -26,6 +26,9 @@ namespace Tawi50Generator
                     foreach (string file in files)
                     {
                         PdfReader reader = new PdfReader(file);
+                        // The pages are flattened; a form left in the catalog would only be
+                        // referred to by the copy, not written.
+                        reader.Catalog.Remove(PdfName.Acroform);
                         for (int page = 1; page <= reader.NumberOfPages; page++)
                             copy.AddPage(copy.GetImportedPage(reader, page));
                         copy.FreeReader(reader);
