@@ -36,7 +36,7 @@ namespace Tawi50Generator
                 form.Font = font;
                 form.ShowInTaskbar = showInTaskBar;
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
-                form.StartPosition = FormStartPosition.CenterParent;
+                form.StartPosition = FormStartPosition.CenterScreen;
                 form.MinimizeBox = false;
                 form.MaximizeBox = false;
                 form.ClientSize = new Size(460, 170);
