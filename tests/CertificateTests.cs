@@ -76,7 +76,7 @@ namespace Tawi50Generator.Tests
             string export = Export("PND53_2567", Passphrase, "PND_53,2567",
                 Pnd53Line("1", "0105550012345", "ไทยบริการ จำกัด", "05/03/2567", "20000.00", "600.00", "ค่าบริการ"),
                 Pnd53Line("1", "0105550012345", "ไทยบริการ จำกัด", "20/03/2567", "8500.50", "255.02", "ค่าเช่า"),
-                Pnd53Line("2", "0505560054321", "เชียงใหม่ขนส่ง", "12/03/2567", "3000.00", "30.00", "ค่าขนส่ง"));
+                Pnd53Line("2", "0505560054321", "เชียงใหม่ขนส่ง", "12/03/2567", "\"3,000\"", "30.00", "ค่าขนส่ง"));
             List<string> pages = Generate(screen, export, "PND53");
 
             Assert.Equal(2, pages.Count);
@@ -92,6 +92,7 @@ namespace Tawi50Generator.Tests
             Assert.Contains("✘ (7) ภ.ง.ด.53", pages[0]);
             Assert.Contains("✘ (1) หัก ณ ที่จ่าย", pages[0]);
             Assert.Contains("บริษัท เชียงใหม่ขนส่ง", pages[1]);
+            Assert.Contains("3,000 00", pages[1]);
             Assert.Contains("สามสิบบาทถ้วน", pages[1]);
             Assert.Empty(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tmp"), "PND53_*.pdf"));
         }

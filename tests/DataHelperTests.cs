@@ -27,13 +27,13 @@ namespace Tawi50Generator.Tests
         }
 
         [Fact]
-        public void NumbersTakeTheSmallerReadingOfDotAndComma()
+        public void NumbersReadADotAsDecimalPointAndACommaAsGrouping()
         {
             Assert.Equal(12, Data.obj2int(" 12 "));
             Assert.Equal(0, Data.obj2int("12.5"));
             Assert.Equal(1234.50m, Data.obj2dec("1,234.50"));
             Assert.Equal(1.5m, Data.obj2dec("1.5"));
-            Assert.Equal(1.5m, Data.obj2dec("1,5"));
+            Assert.Equal(1234m, Data.obj2dec("1,234"));
             Assert.Equal(12.5m, Data.obj2dec("12.5 THB"));
             Assert.Equal(0m, Data.obj2dec("abc"));
             Assert.Equal("1,234.50", Data.obj2currencyformat("1234.5"));

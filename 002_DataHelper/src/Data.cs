@@ -82,14 +82,14 @@ namespace DataHelper
         public static decimal obj2dec(object obj)
         {
             string strIn = obj2str(obj);
-            System.Globalization.CultureInfo thaiCul = new System.Globalization.CultureInfo("tr-TR");
+            System.Globalization.CultureInfo thaiCul = new System.Globalization.CultureInfo("th-TH");
             System.Globalization.CultureInfo engCul = new System.Globalization.CultureInfo("en-US");
 
             var NumInput = Regex.Replace(strIn, @"\s+|[a-z|A-Z]", "");
 
-            var dThai = decimal.TryParse(NumInput, System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowThousands, thaiCul, out decimal dcThai);
+            var dThai = decimal.TryParse(NumInput, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowThousands, thaiCul, out decimal dcThai);
 
-            var dEng = decimal.TryParse(NumInput, System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowThousands, engCul, out decimal dcEng);
+            var dEng = decimal.TryParse(NumInput, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowThousands, engCul, out decimal dcEng);
 
             if (dThai == true && dEng == true)
             {
@@ -385,6 +385,8 @@ namespace DataHelper
 
             if (dcInput == 0)
                 return "ศูนย์บาทถ้วน";
+            if (dcInput < 0)
+                return "ลบ" + ThaiBahtText((-dcInput).ToString(), IsTrillion);
 
             strNumber = dcInput.ToString("0.00");
 
