@@ -39,6 +39,8 @@ namespace Tawi50Generator.Tests
             Assert.Equal("002", Get<ComboBox>(screen, "cbbTitName").SelectedValue);
             Assert.Equal(1, Get<ComboBox>(screen, "cbbStatus").SelectedValue);
             Assert.Equal(new Size(60, 20), Get<PictureBox>(screen, "ptbSignature").Image.Size);
+            AnswerDialogs(() => Click(screen, "btnSelectImage_Click"), DialogResult.Cancel);
+            Assert.True(Get<Button>(screen, "btnSaveConfig").Enabled);
 
             Get<TextBox>(screen, "txtPosition").Text = "กรรมการ";
             Choose(Get<ComboBox>(screen, "cbbStatus"), 0);
@@ -49,6 +51,8 @@ namespace Tawi50Generator.Tests
             Assert.Equal(unitId, stored.UNIT_ID);
             Assert.Equal(2, Helper.Helper.getAllSignature(unitId.ToString()).Count);
 
+            names.SelectedIndex = 0;
+            Choose(names, id);
             Assert.Equal(new[] { "ยืนยันการลบข้อมูล", "ลบข้อมูลเรียบร้อยแล้ว" }, AnswerDialogs(() => Click(screen, "btnDelete_Click")));
             Assert.Null(Helper.Helper.getSignatureByID(id));
             Assert.Single(names.Items);

@@ -105,9 +105,9 @@ namespace Tawi50Generator.Tests
 
         /// <summary>
         /// Runs action while a timer answers each message box or input box that it opens, Yes where
-        /// it can, else OK, and returns the texts that they showed.
+        /// it can, else OK, or with answer when given, and returns the texts that they showed.
         /// </summary>
-        protected static List<string> AnswerDialogs(Action action)
+        protected static List<string> AnswerDialogs(Action action, DialogResult answer = DialogResult.None)
         {
             List<string> shown = new List<string>();
             using (Timer timer = new Timer { Interval = 50 })
@@ -118,8 +118,8 @@ namespace Tawi50Generator.Tests
                     {
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         FieldInfo buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
-                        shown.Add(text != null ? (string)text.GetValue(form) : form.Controls.OfType<Label>().First().Text);
-                        form.DialogResult = buttons != null && (MessageBoxButtons)buttons.GetValue(form) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                        shown.Add(text != null ? (string)text.GetValue(form) : form.Controls.OfType<Label>().FirstOrDefault()?.Text);
+                        form.DialogResult = answer != DialogResult.None ? answer : buttons != null && (MessageBoxButtons)buttons.GetValue(form) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                     }
                 };
                 timer.Start();

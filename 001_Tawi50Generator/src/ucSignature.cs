@@ -259,7 +259,7 @@ namespace Tawi50Generator
         {
             if (MessageBoxCus.Question("C001") == DialogResult.Yes)
             {
-                if (Helper.Helper.deleteSignatureByID(SIGNATURE_ID))
+                if (Helper.Helper.deleteSignatureByID(Helper.Helper.obj2str(cbbName.SelectedValue)))
                 {
                     MessageBoxCus.Success("S002");
                     // Passes the unit id through int, as on save, so the key format matches.
@@ -278,11 +278,10 @@ namespace Tawi50Generator
             fileDialog.Filter = "Choose Image(*.bmp;*.jpg;*.png;*.gif;*.jpeg)|*.bmp;*.jpg;*.png;*.gif;*.jpeg";
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                // GDI+ keeps the file locked while this image is alive.
-                ptbSignature.Image = Image.FromFile(fileDialog.FileName);
+                // The file is read into memory, so it is not locked while the image is shown.
+                ptbSignature.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileDialog.FileName)));
                 btnSaveConfig.Enabled = true;
             }
-            else { btnSaveConfig.Enabled = false; }
         }
     }
 }
