@@ -117,7 +117,7 @@ namespace Tawi50Generator.Tests
         }
 
         [Fact]
-        public void WrongZipPasswordIsRefused()
+        public void WrongZipPasswordOrDamagedZipIsRefused()
         {
             uc50tawi screen = OpenWithUnit();
             string export = Export("PND53_2567", "other", "PND_53,2567", Pnd53Line("1", "0105550012345", "ไทยบริการ", "05/03/2567", "1.00", "0.03", "ค่าบริการ"));
@@ -130,6 +130,9 @@ namespace Tawi50Generator.Tests
             ucConfig config = Open<ucConfig>("mnuConfig");
             object unzipped = null;
             Assert.Equal(new[] { "รหัสผ่านของไฟล์กุญแจไม่ถูกต้อง" }, AnswerDialogs(() => unzipped = Call(config, "unzip", keyZip, Program.Clientkey, "wrong")));
+            Assert.False((bool)unzipped);
+            File.WriteAllText(keyZip, "not a zip");
+            Assert.Single(AnswerDialogs(() => unzipped = Call(config, "unzip", keyZip, Program.Clientkey, Passphrase)));
             Assert.False((bool)unzipped);
             Assert.Empty(Directory.GetFiles(Program.Clientkey));
         }

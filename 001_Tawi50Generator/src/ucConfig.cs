@@ -225,7 +225,7 @@ namespace Tawi50Generator
                     else
                     {
                         Cursor.Current = Cursors.Default;
-                        return true;
+                        return false;
                     }
                 }
                 else
@@ -259,23 +259,33 @@ namespace Tawi50Generator
             }
 
             Ionic.Zip.ReadOptions options = new Ionic.Zip.ReadOptions { StatusMessageWriter = System.Console.Out };
-            using (var zip = Ionic.Zip.ZipFile.Read(fileName, options))
+            try
             {
-                if (Password != null)
+                using (var zip = Ionic.Zip.ZipFile.Read(fileName, options))
                 {
-                    zip.Password = Password;
+                    if (Password != null)
+                    {
+                        zip.Password = Password;
+                    }
+                    try
+                    {
+                        zip.ExtractAll(outputDirectory, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                        return true;
+                    }
+                    catch (Ionic.Zip.BadPasswordException e)
+                    {
+                        Log.Error(e.Message);
+                        MessageBoxCus.Error("E004");
+                        return false;
+                    }
                 }
-                try
-                {
-                    zip.ExtractAll(outputDirectory, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
-                    return true;
-                }
-                catch (Ionic.Zip.BadPasswordException e)
-                {
-                    Log.Error(e.Message);
-                    MessageBoxCus.Error("E004");
-                    return false;
-                }
+            }
+            catch (Ionic.Zip.ZipException e)
+            {
+                // A file that is not a zip, or a damaged one, is refused with the reader's message.
+                Log.Error(e.Message);
+                MessageBoxCus.Error(e.Message);
+                return false;
             }
         }
 
