@@ -100,6 +100,7 @@ namespace Tawi50Generator.Tests
         [Theory]
         [InlineData("PND1A", "PND_1A", 27, "1", "มาตรา40(1)กรณีทั่วไป", "✘ (1) ภ.ง.ด.1ก")]
         [InlineData("PND2", "PND_2", 28, "2", "มาตรา40(4)(ข)", "✘ (3) ภ.ง.ด.2")]
+        [InlineData("PND1A", "PND_1A", 27, "9", "", "✘ (1) ภ.ง.ด.1ก")]
         public void PersonalIncomeExportsNameTheirIncomeTypeAndTickTheirForm(string pndType, string header, int columns, string incomeCode, string income, string tick)
         {
             uc50tawi screen = OpenWithUnit();

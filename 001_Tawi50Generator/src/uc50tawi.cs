@@ -191,6 +191,8 @@ namespace Tawi50Generator
             string filename = Path.GetFileName(inputFile);
 
             txtPathFile.Enabled = false;
+            // SetProBar pumps messages during the run, so the screen is disabled until it ends.
+            pnMaster.Enabled = false;
 
             // PROCESS : ENTRY LOG
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -296,6 +298,7 @@ namespace Tawi50Generator
                 Cursor.Current = Cursors.Default;
 
                 txtPathFile.Enabled = true;
+                pnMaster.Enabled = true;
 
                 txtPathFile.Text = string.Empty;
                 inputFile = string.Empty;
@@ -347,24 +350,26 @@ namespace Tawi50Generator
 
             try
             {
-                ZipFile zipFile = ZipFile.Read(zipFileName);
-                foreach (ZipEntry zItem in zipFile)
+                using (ZipFile zipFile = ZipFile.Read(zipFileName))
                 {
-                    string entryPath = Path.Combine(Program.TMP, zItem.FileName);
-                    // Entries whose names climb out of Program.TMP, for example "..\x.csv", are
-                    // skipped and never become the returned path.
-                    if (!IsInsideFolder(Program.TMP, entryPath))
-                        continue;
+                    foreach (ZipEntry zItem in zipFile)
+                    {
+                        string entryPath = Path.Combine(Program.TMP, zItem.FileName);
+                        // Entries whose names climb out of Program.TMP, for example "..\x.csv", are
+                        // skipped and never become the returned path.
+                        if (!IsInsideFolder(Program.TMP, entryPath))
+                            continue;
 
-                    // The returned path is the last in-folder entry in archive order, whether or
-                    // not it was one of the extracted types.
-                    filePath = entryPath;
+                        // The returned path is the last in-folder entry in archive order, whether or
+                        // not it was one of the extracted types.
+                        filePath = entryPath;
 
-                    string fileExt = Path.GetExtension(zItem.FileName).ToLower();
-                    // Only spreadsheet and CSV entries are written to disk. They are decrypted
-                    // with the selected unit's passphrase, and same-named files are overwritten.
-                    if (fileExt == ".xls" || fileExt == ".xlsx" || fileExt == ".csv")
-                        zItem.ExtractWithPassword(Program.TMP, ExtractExistingFileAction.OverwriteSilently, Program.Current_Unit.data.passphase);
+                        string fileExt = Path.GetExtension(zItem.FileName).ToLower();
+                        // Only spreadsheet and CSV entries are written to disk. They are decrypted
+                        // with the selected unit's passphrase, and same-named files are overwritten.
+                        if (fileExt == ".xls" || fileExt == ".xlsx" || fileExt == ".csv")
+                            zItem.ExtractWithPassword(Program.TMP, ExtractExistingFileAction.OverwriteSilently, Program.Current_Unit.data.passphase);
+                    }
                 }
             }
             catch (Exception ex)
@@ -725,15 +730,14 @@ namespace Tawi50Generator
             foreach (Tawi50Model item in Tawi50FileDatas)
             {
                 // The template follows the highest filled income slot, from 50tawi_4 down to
-                // 50tawi_1. If no slot has a name, the template path from the previous item stays
-                // in use.
+                // 50tawi_1. If no slot has a name, 50tawi_1 is used.
                 if (!string.IsNullOrEmpty(item.income_name_4))
                     tawi50template = string.Format(@"{0}Template\50tawi_4.pdf", currentDir);
                 else if (!string.IsNullOrEmpty(item.income_name_3))
                     tawi50template = string.Format(@"{0}Template\50tawi_3.pdf", currentDir);
                 else if (!string.IsNullOrEmpty(item.income_name_2))
                     tawi50template = string.Format(@"{0}Template\50tawi_2.pdf", currentDir);
-                else if (!string.IsNullOrEmpty(item.income_name_1))
+                else
                     tawi50template = string.Format(@"{0}Template\50tawi_1.pdf", currentDir);
 
                 // Progress is refreshed every tenth item; CombinePDF sets 100 at the end.
