@@ -28,7 +28,7 @@ namespace Tawi50Generator
         public static bool UseSystemProxies = false;
         public static string ProxyHost = string.Empty;
         public static int ProxyPort = 22;
-        public static bool ProxiyAuthenticationRequired = false;
+        public static bool ProxyAuthenticationRequired = false;
         public static string ProxyUser = string.Empty;
         public static string ProxyPassword = string.Empty;
         public static string FileName = string.Empty;
