@@ -183,8 +183,8 @@ namespace Tawi50Generator
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                String nid = "";
-                String senderBranch = "";
+                String username = "";
+                String password = "";
                 InputBox.SetLanguage(InputBox.Language.English);
                 DialogResult dresult = InputBox.ShowDialog(Helper.Helper.getMessage("L002"),
                                               Program.ProductVersion,
@@ -196,7 +196,7 @@ namespace Tawi50Generator
                                               new Font("Century Gothic", 12, FontStyle.Bold));
                 if (dresult == DialogResult.OK || dresult == DialogResult.Yes)
                 {
-                    nid = InputBox.ResultValue;
+                    username = InputBox.ResultValue;
                 }
 
                 dresult = InputBox.ShowDialog(Helper.Helper.getMessage("L003"),
@@ -209,18 +209,18 @@ namespace Tawi50Generator
                                               new Font("Century Gothic", 12, FontStyle.Bold));
                 if (dresult == DialogResult.OK || dresult == DialogResult.Yes)
                 {
-                    senderBranch = InputBox.ResultValue;
+                    password = InputBox.ResultValue;
                 }
 
-                if (!string.IsNullOrEmpty(nid) && !string.IsNullOrEmpty(senderBranch))
+                if (!string.IsNullOrEmpty(username) && !string.IsNullOrEmpty(password))
                 {
                     CallWS clWs = new CallWS();
-                    IRestResponse iw = clWs.registerInfo(RegRefNo, nid, senderBranch);
+                    IRestResponse response = clWs.registerInfo(RegRefNo, username, password);
 
-                    if (iw != null)
+                    if (response != null)
                     {
-                        var results = JsonConvert.DeserializeObject<dynamic>(iw.Content);
-                        return setRegInfoGroupBox(results, passphrase, nid, senderBranch);
+                        var results = JsonConvert.DeserializeObject<dynamic>(response.Content);
+                        return setRegInfoGroupBox(results, passphrase, username, password);
                     }
                     else
                     {
@@ -387,7 +387,7 @@ namespace Tawi50Generator
             {
                 Log.Error(ex.Message);
                 Cursor.Current = Cursors.Default;
-                MessageBoxCus.Error(string.Format("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace.ToString()));
+                MessageBoxCus.Error(string.Format("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace));
             }
 
 
@@ -447,7 +447,7 @@ namespace Tawi50Generator
             catch (Exception ex)
             {
                 Log.Error(ex.Message);
-                MessageBoxCus.Error(string.Format("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace.ToString()));
+                MessageBoxCus.Error(string.Format("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace));
             }
         }
 
