@@ -762,17 +762,17 @@ namespace Tawi50Generator
                     BaseFont bfFont = BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
 
 
-                    foreach (string kk in pdfFormFields.Fields.Keys)
+                    foreach (string fieldName in pdfFormFields.Fields.Keys)
                     {
-                        if (kk.Equals("run_no"))
+                        if (fieldName.Equals("run_no"))
                         {
                             pdfFormFields.SetFieldProperty("run_no", "textsize", 10f, null);
-                            pdfFormFields.SetFieldProperty(kk, "textfont", bfFont, null);
+                            pdfFormFields.SetFieldProperty(fieldName, "textfont", bfFont, null);
                         }
                         else
                         {
-                            pdfFormFields.SetFieldProperty(kk, "textsize", 12f, null);
-                            pdfFormFields.SetFieldProperty(kk, "textfont", bfFont, null);
+                            pdfFormFields.SetFieldProperty(fieldName, "textsize", 12f, null);
+                            pdfFormFields.SetFieldProperty(fieldName, "textfont", bfFont, null);
                         }
                     }
 
@@ -1058,7 +1058,7 @@ namespace Tawi50Generator
                 decimal taxAMT = 0;    //ภาษี
 
                 // INC_TYPE_PND "1" to "5" map to 401N, 401S, 4012, 402I and 402E. Other values
-                // leave income_name_1 empty, which then selects no template.
+                // leave income_name_1 empty, and the certificate then uses 50tawi_1.
                 switch (Data.obj2str(record.INC_TYPE_PND))
                 {
                     case "1":
